@@ -1,0 +1,8 @@
+namespace WeaponSystemSetup
+{
+    public enum Weapon_Slots
+    {
+        Pistol,
+        Rifle
+    }
+}
