@@ -45,7 +45,7 @@ public class SpiderAttackEvents : MonoBehaviour
 
     private void OnDrawGizmos()
     {
-        Gizmos.DrawWireSphere(checkPoint.position, checkRadius);
         Gizmos.color = Color.red;
+        Gizmos.DrawWireSphere(checkPoint.position, checkRadius);
     }
 }
