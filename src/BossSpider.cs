@@ -106,7 +106,7 @@ public class BossSpider : MonoBehaviour
 
     public void Born()
     {
-        GameObject shot = Instantiate(bornPrefab, bornPoint.position, bornPoint.rotation);
+        Instantiate(bornPrefab, bornPoint.position, bornPoint.rotation);
         state = State.Idle;
     }
 }
